@@ -26,14 +26,14 @@ public class CustomProgress : ProgressBar
 
         // A zero or negative Maximum is treated as 1, so the fraction never divides by zero.
         int max = Math.Max(1, Maximum);
-        int val = Math.Clamp(Value, 0, max);
+        int val = Math.Min(Math.Max(Value, 0), max);
 
         // Chunks
         if (val > 0 && rect.Width > 0)
         {
             int w = (int)Math.Round((val / (double)max) * rect.Width);
             // Stops rounding from pushing the fill past the client width.
-            w = Math.Clamp(w, 0, rect.Width);
+            w = Math.Min(Math.Max(w, 0), rect.Width);
 
             var fillRect = new Rectangle(rect.X, rect.Y, w, rect.Height);
             ProgressBarRenderer.DrawHorizontalChunks(g, fillRect);
