@@ -6,7 +6,7 @@ namespace MediaSync;
 
 public class CustomProgress : ProgressBar
 {
-    public override string Text { get; set; }
+    public override string Text { get; set; } = "";
 
     public CustomProgress()
     {
